@@ -25,7 +25,7 @@ namespace Game.Overhead {
       // Position counts whole cycles: 0.25 maps to 90 degrees, giving sine 1.
       float sine = Mathf.Sin(_sinePosition * 360 * Mathf.Deg2Rad);
       float xSpeed = sine * amp;
-      _rigidbody.MovePosition(_rigidbody.position + new Vector3(1f, 0f, 0f) * xSpeed * Time.deltaTime);
+      _rigidbody.MovePosition(_rigidbody.position + Vector3.right * xSpeed * Time.deltaTime);
       _rigidbody.MoveRotation(
         Quaternion.Euler(0, OverheadGameConstants.Instance.SubmarineYTilt * sine, -OverheadGameConstants.Instance.SubmarineZTilt * sine)
       );
